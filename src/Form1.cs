@@ -228,6 +228,10 @@ namespace ServCheck
                     {
                         PlaySound(soundset.ServerUpSound);
                     }
+                    // The outage notice replaced the balloon text; set the player list again,
+                    // with no join or leave sound.
+                    oldPlayerCount = -1;
+                    NewPlayers();
                 }
                 TimeOutShown = false;
                 notifyIcon1.Icon = onlineIcon;
