@@ -307,7 +307,7 @@ namespace ServCheck
         private string DeColorize(string Input)
         {
             // if we are unicoded, try and get the uni-strings to conform before we try to decode them
-            Input.Normalize();
+            Input = Input.Normalize();
             // the strings just take out the ^ char and the numbers that follow it
             for (int i = 0; i < 10; i++) Input = Input.Replace("^" + i.ToString(), "");
             return Input;
