@@ -281,8 +281,8 @@ namespace ServCheck
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            About oblaj = new About();
-            oblaj.ShowDialog();
+            About frmAbout = new About();
+            frmAbout.ShowDialog();
         }
 
         private void notifyIcon1_Click(object sender, EventArgs e)
